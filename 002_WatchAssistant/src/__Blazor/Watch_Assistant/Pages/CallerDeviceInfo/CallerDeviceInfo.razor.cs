@@ -1,0 +1,109 @@
+namespace __Blazor.Watch_Assistant.Pages.CallerDeviceInfo
+{
+    #pragma warning disable 1591
+
+    #line hidden
+    /// <summary>
+    /// These are the column helpers for this page. Each one opens a component, sets its attributes,
+    /// and then closes it.
+    /// </summary>
+    internal static class TypeInference
+    {
+        /// <summary>
+        /// __syntheticArg0 is never read. It is there only so TValue can be inferred from the row
+        /// value passed in.
+        /// </summary>
+        public static void CreateTemplateColumn_0<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, TValue __syntheticArg0, int __seq0, global::System.Nullable<int> __arg0, int __seq1, global::Mxl.Web.Components.Align __arg1, int __seq2, global::System.String __arg2, int __seq3, global::System.String __arg3, int __seq4, global::Microsoft.AspNetCore.Components.RenderFragment<TValue> __arg4)
+        {
+            // Each call site passes fixed seq values. If they change between renders, the column
+            // is rebuilt instead of updated.
+            __builder.OpenComponent<global::Mxl.Web.Components.TemplateColumn<TValue>>(seq);
+            // A null Width is added as an attribute with a null value, not skipped.
+            __builder.AddAttribute(__seq0, "Width", (object)(__arg0));
+            __builder.AddAttribute(__seq1, "Align", (object)(__arg1));
+            __builder.AddAttribute(__seq2, "Key", (object)(__arg2));
+            __builder.AddAttribute(__seq3, "Title", (object)(__arg3));
+            // ChildContent renders each row's cell from its TValue. It must be added before
+            // CloseComponent.
+            __builder.AddAttribute(__seq4, "ChildContent", (object)(__arg4));
+            __builder.CloseComponent();
+        }
+        /// <summary>
+        /// This has the same shape as CreateTemplateColumn_0. Each column gets its own helper so
+        /// its TValue is inferred on its own.
+        /// </summary>
+        public static void CreateTemplateColumn_1<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, TValue __syntheticArg0, int __seq0, global::System.Nullable<int> __arg0, int __seq1, global::Mxl.Web.Components.Align __arg1, int __seq2, global::System.String __arg2, int __seq3, global::System.String __arg3, int __seq4, global::Microsoft.AspNetCore.Components.RenderFragment<TValue> __arg4)
+        {
+            __builder.OpenComponent<global::Mxl.Web.Components.TemplateColumn<TValue>>(seq);
+            __builder.AddAttribute(__seq0, "Width", (object)(__arg0));
+            __builder.AddAttribute(__seq1, "Align", (object)(__arg1));
+            __builder.AddAttribute(__seq2, "Key", (object)(__arg2));
+            __builder.AddAttribute(__seq3, "Title", (object)(__arg3));
+            __builder.AddAttribute(__seq4, "ChildContent", (object)(__arg4));
+            __builder.CloseComponent();
+        }
+        public static void CreateTemplateColumn_2<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, TValue __syntheticArg0, int __seq0, global::System.Nullable<int> __arg0, int __seq1, global::Mxl.Web.Components.Align __arg1, int __seq2, global::System.String __arg2, int __seq3, global::System.String __arg3, int __seq4, global::Microsoft.AspNetCore.Components.RenderFragment<TValue> __arg4)
+        {
+            __builder.OpenComponent<global::Mxl.Web.Components.TemplateColumn<TValue>>(seq);
+            __builder.AddAttribute(__seq0, "Width", (object)(__arg0));
+            __builder.AddAttribute(__seq1, "Align", (object)(__arg1));
+            __builder.AddAttribute(__seq2, "Key", (object)(__arg2));
+            __builder.AddAttribute(__seq3, "Title", (object)(__arg3));
+            __builder.AddAttribute(__seq4, "ChildContent", (object)(__arg4));
+            __builder.CloseComponent();
+        }
+        public static void CreateTemplateColumn_3<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, TValue __syntheticArg0, int __seq0, global::System.Nullable<int> __arg0, int __seq1, global::Mxl.Web.Components.Align __arg1, int __seq2, global::System.String __arg2, int __seq3, global::System.String __arg3, int __seq4, global::Microsoft.AspNetCore.Components.RenderFragment<TValue> __arg4)
+        {
+            __builder.OpenComponent<global::Mxl.Web.Components.TemplateColumn<TValue>>(seq);
+            __builder.AddAttribute(__seq0, "Width", (object)(__arg0));
+            __builder.AddAttribute(__seq1, "Align", (object)(__arg1));
+            __builder.AddAttribute(__seq2, "Key", (object)(__arg2));
+            __builder.AddAttribute(__seq3, "Title", (object)(__arg3));
+            __builder.AddAttribute(__seq4, "ChildContent", (object)(__arg4));
+            __builder.CloseComponent();
+        }
+        public static void CreateTemplateColumn_4<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, TValue __syntheticArg0, int __seq0, global::System.Nullable<int> __arg0, int __seq1, global::Mxl.Web.Components.Align __arg1, int __seq2, global::System.String __arg2, int __seq3, global::System.String __arg3, int __seq4, global::Microsoft.AspNetCore.Components.RenderFragment<TValue> __arg4)
+        {
+            __builder.OpenComponent<global::Mxl.Web.Components.TemplateColumn<TValue>>(seq);
+            __builder.AddAttribute(__seq0, "Width", (object)(__arg0));
+            __builder.AddAttribute(__seq1, "Align", (object)(__arg1));
+            __builder.AddAttribute(__seq2, "Key", (object)(__arg2));
+            __builder.AddAttribute(__seq3, "Title", (object)(__arg3));
+            __builder.AddAttribute(__seq4, "ChildContent", (object)(__arg4));
+            __builder.CloseComponent();
+        }
+        /// <summary>
+        /// This has the same shape as the other template column helpers. Only the call site
+        /// differs.
+        /// </summary>
+        public static void CreateTemplateColumn_5<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, TValue __syntheticArg0, int __seq0, global::System.Nullable<int> __arg0, int __seq1, global::Mxl.Web.Components.Align __arg1, int __seq2, global::System.String __arg2, int __seq3, global::System.String __arg3, int __seq4, global::Microsoft.AspNetCore.Components.RenderFragment<TValue> __arg4)
+        {
+            __builder.OpenComponent<global::Mxl.Web.Components.TemplateColumn<TValue>>(seq);
+            __builder.AddAttribute(__seq0, "Width", (object)(__arg0));
+            __builder.AddAttribute(__seq1, "Align", (object)(__arg1));
+            __builder.AddAttribute(__seq2, "Key", (object)(__arg2));
+            __builder.AddAttribute(__seq3, "Title", (object)(__arg3));
+            __builder.AddAttribute(__seq4, "ChildContent", (object)(__arg4));
+            __builder.CloseComponent();
+        }
+        /// <summary>
+        /// This renders the operations column, which can be pinned with IsSticky and StickyAlign.
+        /// </summary>
+        public static void CreateOperationColumn_6<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, TValue __syntheticArg0, int __seq0, global::System.String __arg0, int __seq1, global::System.Boolean __arg1, int __seq2, global::Mxl.Web.Components.StickyAlign __arg2, int __seq3, global::System.String __arg3, int __seq4, global::System.String __arg4, int __seq5, global::System.Nullable<int> __arg5, int __seq6, global::Microsoft.AspNetCore.Components.RenderFragment<TValue> __arg6)
+        {
+            // __syntheticArg0 only drives type inference. The seq numbers must be constant for
+            // each call site.
+            __builder.OpenComponent<global::Mxl.Web.Components.OperationColumn<TValue>>(seq);
+            __builder.AddAttribute(__seq0, "Key", (object)(__arg0));
+            __builder.AddAttribute(__seq1, "IsSticky", (object)(__arg1));
+            __builder.AddAttribute(__seq2, "StickyAlign", (object)(__arg2));
+            __builder.AddAttribute(__seq3, "Title", (object)(__arg3));
+            __builder.AddAttribute(__seq4, "Class", (object)(__arg4));
+            __builder.AddAttribute(__seq5, "Width", (object)(__arg5));
+            // The row template is added last, inside the open component.
+            __builder.AddAttribute(__seq6, "ChildContent", (object)(__arg6));
+            __builder.CloseComponent();
+        }
+    }
+    #pragma warning restore 1591
+}
