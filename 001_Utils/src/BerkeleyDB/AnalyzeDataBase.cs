@@ -1,5 +1,5 @@
 using Model.Model;
-using Selnovia.Web.Components.Base;
+using Mxl.Web.Components.Base;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
