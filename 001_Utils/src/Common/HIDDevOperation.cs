@@ -149,7 +149,7 @@ namespace Utils.Common
                             {
                                 if (data[i] == 0x00)
                                 {
-                                    size = i - 9 + 1;
+                                    size = i - 9;
                                     break;
                                 }
                                 else

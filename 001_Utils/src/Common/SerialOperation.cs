@@ -97,18 +97,14 @@ namespace Utils.Common
             {
                 resultBytes.Enqueue(data1[i]);
             }
-            // Spaces are removed before matching, so a reply like "MODE IS" only matches
-            // Contains("MODE IS") if the device sends it without spaces.
-            string recvData = DataConvert.UTF8ToString(resultBytes.ToArray()).Replace(" ", "");
-            // A reply is handled only once a CRLF is found; the text is cut just after the first
-            // CRLF, so anything after it in the same read is dropped.
+            string recvData = DataConvert.UTF8ToString(resultBytes.ToArray());
+            // A reply is handled only once a CRLF is found; the text is cut at the first CRLF,
+            // so anything after it in the same read is dropped.
             var d = recvData.IndexOf("\r\n");
             if (d != -1)
             {
-                recvData = recvData.Substring(0, d + 2);
-                // The CRLF stays on recvData, so exact matches such as "OK" or "FSK Ready" only
-                // succeed when those strings include it; Contains checks do not depend on it.
-                if (recvData == "AT+DECODER=0x000000\r\n")
+                recvData = recvData.Substring(0, d);
+                if (recvData == "AT+DECODER=0x000000")
                 {
                 }
                 else if (recvData == "OK")
@@ -167,17 +163,17 @@ namespace Utils.Common
                 }
                 else if (recvData.Contains("AT+DECODER=0x"))
                 {
-                    // Thirteen is the length of "AT+DECODER=0x"; the rest is the hex code, its
-                    // status digit and the trailing CRLF.
+                    // Thirteen is the length of "AT+DECODER=0x"; the rest is the hex code and its
+                    // status digit.
                     var reciverCoder = recvData.Substring(recvData.IndexOf("AT+DECODER=0x") + 13);
 
                     // Needs at least six hex characters after the prefix, otherwise Substring
                     // throws inside this async void handler.
                     ComMsg.ReciverCoderNum = reciverCoder.Substring(0, 6);
-                    // The last three characters are the status digit plus CRLF; for "ABCDEF1\r\n"
-                    // the code is "ABCDEF" and the status is "1".
-                    ComMsg.ReciverCoder = DataConvert.Str16toStr10(reciverCoder.Substring(0, reciverCoder.Length - 3));
-                    ComMsg.ReciverCoderStatus = DataConvert.Str16toStr10(reciverCoder.Substring(reciverCoder.Length - 3, 1));
+                    // The last character is the status digit; for "ABCDEF1" the code is "ABCDEF"
+                    // and the status is "1".
+                    ComMsg.ReciverCoder = DataConvert.Str16toStr10(reciverCoder.Substring(0, reciverCoder.Length - 1));
+                    ComMsg.ReciverCoderStatus = DataConvert.Str16toStr10(reciverCoder.Substring(reciverCoder.Length - 1, 1));
                     // Blocks the event thread for one second after a decoded code, delaying
                     // handling of further replies.
                     Task.Delay(1000).Wait();
