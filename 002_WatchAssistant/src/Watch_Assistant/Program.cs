@@ -7,6 +7,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using Mxl.Web.Components;
+using Serilog;
 using Toolbelt.Blazor.Extensions.DependencyInjection;
 using Utils.BerkeleyDB;
 using Watch_Assistant;
@@ -21,7 +22,27 @@ class Program
     [STAThread]
     public static void Main(string[] args)
     {
+        // LogHelper writes through Serilog's static logger, so it is set up before anything logs.
+        Log.Logger = new LoggerConfiguration()
+            .WriteTo.File(Path.Combine(AppContext.BaseDirectory, "logs", "log.txt"), rollingInterval: RollingInterval.Day)
+            .CreateLogger();
         var builder = Host.CreateApplicationBuilder(args);
+        AddServices(builder);
+        // The host is disposed only after the desktop lifetime returns, so its services stay alive
+        // for as long as the window is open.
+        using var host = builder.Build();
+        // The host must be started before Avalonia, because StartWithClassicDesktopLifetime blocks
+        // until the app exits.
+        host.Start();
+        BuildAvaloniaApp(host.Services).StartWithClassicDesktopLifetime(args);
+
+    }
+
+    /// <summary>
+    /// The services that the window's web view and its pages use.
+    /// </summary>
+    internal static void AddServices(HostApplicationBuilder builder)
+    {
         builder.Logging.AddDebug();
         builder.Services.AddWindowsFormsBlazorWebView();
         builder.Services.AddBlazorWebViewDeveloperTools();
@@ -43,14 +64,6 @@ class Program
             options.AddSupportedUICultures(supportedCultures);
         });
         builder.Services.AddI18nText();
-        // The host is disposed only after the desktop lifetime returns, so its services stay alive
-        // for as long as the window is open.
-        using var host = builder.Build();
-        // The host must be started before Avalonia, because StartWithClassicDesktopLifetime blocks
-        // until the app exits.
-        host.Start();
-        BuildAvaloniaApp(host.Services).StartWithClassicDesktopLifetime(args);
-
     }
 
     /// <summary>

@@ -5,8 +5,6 @@ using System.Reactive.Linq;
 using Utils.BerkeleyDB;
 using Newtonsoft.Json;
 using static Utils.BerkeleyDB.BerkeleyDataBase;
-using static AssMethod.DB.DbOpt;
-using AssMethod;
 using Mxl.Web.Components;
 using Mxl.Web.Components.Base;
 using Mxl.Web.Services;

@@ -8,9 +8,6 @@ using Newtonsoft.Json;
 using static Watch_Assistant.Shared.MainAssistant;
 using static Utils.BerkeleyDB.BerkeleyDataBase;
 using Model;
-using AssMethod;
-using static AssMethod.DB.DbOpt;
-using static AssMethod.DevOpt;
 using Model.Model;
 
 namespace Watch_Assistant.Pages

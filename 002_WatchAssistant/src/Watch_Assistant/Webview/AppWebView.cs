@@ -10,9 +10,9 @@ public class AppWebView : Microsoft.AspNetCore.Components.WebView.WindowsForms.B
 {
     /// <summary>
     /// The passed content root is ignored. Files are resolved against the assembly holding
-    /// Assets.Class1, under the "Assets.wwwroot" resource prefix, so a page file only loads if it
-    /// is built into that assembly as an embedded resource.
+    /// Assets.AssetsMarker, under the "Assets.wwwroot" resource prefix, so a page file only loads
+    /// if it is built into that assembly as an embedded resource.
     /// </summary>
     public override Microsoft.Extensions.FileProviders.IFileProvider CreateFileProvider(string contentRootDir)
-        => new Microsoft.Extensions.FileProviders.EmbeddedFileProvider(typeof(Assets.Class1).GetTypeInfo().Assembly, "Assets.wwwroot");
+        => new Microsoft.Extensions.FileProviders.EmbeddedFileProvider(typeof(Assets.AssetsMarker).GetTypeInfo().Assembly, "Assets.wwwroot");
 }
