@@ -15,6 +15,10 @@ namespace Tests
             Assert.Equal(back, ColorAcquisition.GetEvaluatorBackColorString(status));
             Assert.Equal(font, ColorAcquisition.GetEvaluatorFontColorString(status));
             Assert.Equal(icon, IconAcquisition.GetOneEvaluatorIconUrl(status));
+            if (icon != "")
+            {
+                Assert.Contains("Assets.wwwroot" + icon.Substring(1).Replace('/', '.'), typeof(Assets.AssetsMarker).Assembly.GetManifestResourceNames());
+            }
         }
     }
 }

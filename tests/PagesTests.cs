@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Model.Model;
 using Utils.BerkeleyDB;
 using Watch_Assistant.Pages;
@@ -33,7 +34,19 @@ namespace Tests
             Assert.Contains("<a href=\"OrderDistribution\">", page);
             Assert.Contains("<p role=\"alert\">Sorry, there's nothing at this address.</p>", page);
         }
-   
+
+        [Fact]
+        public void SettingsShowsTheStoredLauncherValuesAndTheDefaults()
+        {
+            Store.Write(DBType.运行的启动器参数, "{\"LauncherID\":\"0042\"}");
+            Store.Remove(DBType.运行的手表参数);
+            var page = Regex.Replace(web.Get("Settings"), @"\s", "");
+            foreach (var row in new[] { "<th>发射器ID</th><td>0042</td>", "<th>频率</th><td>433.92</td>", "<th>呼号配置规则</th><td>01</td>" })
+            {
+                Assert.Contains(row, page);
+            }
+        }
+
         private const string Records = "[{\"CallerID\":\"A01\",\"OrderType\":\"加水\",\"CallType\":1},{\"CallerID\":\"E01\",\"CallType\":2},{\"CallerID\":\"A01\",\"CallType\":1}]";
 
         private void StoreCallersAndRecords()

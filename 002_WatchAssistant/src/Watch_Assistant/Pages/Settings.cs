@@ -40,11 +40,13 @@ namespace Watch_Assistant.Pages
         static Lang Lan = new();
 
         /// <summary>
-        /// Only copies the layout's language table so the page texts use the current language.
+        /// Copies the layout's language table so the page texts use the current language, then reads the launcher's and the watch's settings.
         /// </summary>
         protected async override Task OnInitializedAsync()
         {
             Lan = Watch_Assistant.Shared.MainAssistant.Lan;
+            launcher = await AnalyzeDataBase.GetLauncherSettingInfor();
+            watch = await AnalyzeDataBase.GetWatchSettingInfor();
         }
     }
 }
