@@ -73,13 +73,14 @@ namespace Tests
         [Fact]
         public async Task KeyValuesAreasEmployeesAndTimedTasksReadTheirRecords()
         {
-            Store.Write(DBType.键值模块的信息, "[{\"Name\":\"K1\",\"StatusNum\":\"1\",\"Describtion\":\"加水\",\"IsDisabled\":true}]");
+            Store.Write(DBType.键值模块的信息, "[{\"Name\":\"K1\",\"StatusNum\":\"1\",\"Describtion\":\"加水\",\"IsDisabled\":true},{\"Describtion\":\"换药\"}]");
             Store.Write(DBType.区域数据, "[{\"Index\":1,\"AreaName\":\"A\"}]");
             Store.Write(DBType.员工数据, "[{\"Index\":3,\"EmployeeID\":\"E3\",\"Describtion\":\"\",\"Sex\":{\"Value\":\"1\",\"Text\":\"男\",\"Active\":true},\"EmployeeName\":\"李四\",\"BraceletID\":\"12\",\"Infor\":\"\"}]");
             Store.Write(DBType.包含的定时任务数据, "[{\"Index\":1,\"EmployeeName\":\"李四\",\"BraceletID\":\"12\",\"Content\":\"巡检\",\"TimingTime\":\"2026-01-02 08:30:00\"}]");
 
-            var key = Assert.Single(await AnalyzeDataBase.ReadKeyValueInfor());
-            Assert.Equal(("K1", "1", "加水", true), (key.Name, key.StatusNum, key.Describtion, key.IsDisabled));
+            var keys = await AnalyzeDataBase.ReadKeyValueInfor();
+            Assert.Equal(("K1", "1", "加水", true), (keys[0].Name, keys[0].StatusNum, keys[0].Describtion, keys[0].IsDisabled));
+            Assert.Equal(("", "", "换药", false), (keys[1].Name, keys[1].StatusNum, keys[1].Describtion, keys[1].IsDisabled));
             Assert.Equal("A", Assert.Single(await AnalyzeDataBase.ReadAreaInfor()).AreaName);
             var employee = Assert.Single(await AnalyzeDataBase.ReadEmployeeInfor());
             Assert.Equal(("李四", "1", "男", true), (employee.EmployeeName, employee.Sex.Value, employee.Sex.Text, employee.Sex.Active));

@@ -56,6 +56,10 @@ namespace Tests
             Reply("OK", () => msg.TestConnect == "OK");
             Reply("FSK Ready", () => msg.SetFSKMode && !msg.SetOOKMode && !msg.SetPACKMode);
             Reply("PACK Ready", () => msg.SetPACKMode && !msg.SetFSKMode);
+            // A reply that comes in two reads is joined.
+            launcher.Write("OOK Re");
+            Thread.Sleep(300);
+            Reply("ady", () => msg.SetOOKMode && !msg.SetPACKMode);
             Reply("MODE IS FSK", () => msg.GetRfMode == "MODE IS FSK");
             Reply("REPATER ON", () => msg.Repater);
             Reply("REPATER OFF", () => !msg.Repater);

@@ -396,7 +396,7 @@ namespace Utils.BerkeleyDB
         public static async Task<List<KeyValueModel>> ReadKeyValueInfor()
         {
             // This list supplies per-position fallbacks. Entry i of the stored array takes its
-            // missing fields from entry i of this list.
+            // missing fields from entry i of this list, or "" and false where it has no entry i.
             List<KeyValueModel> defaultList = new List<KeyValueModel>();
             List<KeyValueModel> list = new List<KeyValueModel>();
             string contentJson = await BerkeleyDataBase.ReadOneFromBerkeleyDB(new BerkeleyModel() { DbType = DBType.键值模块的信息 });
@@ -414,19 +414,19 @@ namespace Utils.BerkeleyDB
                         if (jObject["Name"] != null)
                             keyValueModel.Name = jObject["Name"].ToString();
                         else
-                            keyValueModel.Name = defaultList[i].Name;
+                            keyValueModel.Name = defaultList.ElementAtOrDefault(i)?.Name ?? "";
                         if (jObject["StatusNum"] != null)
                             keyValueModel.StatusNum = jObject["StatusNum"].ToString();
                         else
-                            keyValueModel.StatusNum = defaultList[i].StatusNum;
+                            keyValueModel.StatusNum = defaultList.ElementAtOrDefault(i)?.StatusNum ?? "";
                         if (jObject["Describtion"] != null)
                             keyValueModel.Describtion = jObject["Describtion"].ToString();
                         else
-                            keyValueModel.Describtion = defaultList[i].Describtion;
+                            keyValueModel.Describtion = defaultList.ElementAtOrDefault(i)?.Describtion ?? "";
                         if (jObject["IsDisabled"] != null)
                             keyValueModel.IsDisabled = Convert.ToBoolean(jObject["IsDisabled"].ToString());
                         else
-                            keyValueModel.IsDisabled = defaultList[i].IsDisabled;
+                            keyValueModel.IsDisabled = defaultList.ElementAtOrDefault(i)?.IsDisabled ?? false;
                         list.Add(keyValueModel);
                     }
                 }

@@ -18,7 +18,7 @@ namespace Utils.Common
         public static async Task PlayMp3File(string originpath)
         {
 
-            var waveOut = new WaveOutEvent();
+            using var waveOut = new WaveOutEvent();
             string path = string.Empty;
             if (!originpath.IsNullOrEmpty() && File.Exists(originpath))
             {
@@ -30,7 +30,7 @@ namespace Utils.Common
 
             }
 
-            var audioFile = new AudioFileReader(path);
+            using var audioFile = new AudioFileReader(path);
 
             waveOut.Init(audioFile);
             waveOut.Play();

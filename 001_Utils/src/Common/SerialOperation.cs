@@ -34,9 +34,8 @@ namespace Utils.Common
         {
             if (!SP.IsOpen)
             {
-                // Settings and handlers are applied only while the port is closed; each successful
-                // call while closed adds the handlers again, so a reopen delivers every event more
-                // than once.
+                // Settings and handlers are applied only while the port is closed; the handlers are
+                // taken off first, so a reopen keeps each of them attached once.
                 SP.PortName = port;
                 SP.BaudRate = 115200;
                 SP.StopBits = StopBits.One;
@@ -46,6 +45,9 @@ namespace Utils.Common
                 SP.Handshake = Handshake.None;
                 SP.Encoding = Encoding.GetEncoding("utf-8"); // 设置输入的编码格式
 
+                SP.ErrorReceived -= Sp_ErrorReceived;
+                SP.DataReceived -= Sp_DataReceived;
+                SP.PinChanged -= Sp_PortChanged;
                 SP.ErrorReceived += Sp_ErrorReceived;
                 SP.DataReceived += Sp_DataReceived;
                 SP.PinChanged += Sp_PortChanged;
@@ -183,10 +185,10 @@ namespace Utils.Common
                     var product = recvData.Substring(recvData.IndexOf("AT+PRODUCT=") + 11);
                     ComMsg.ProductName = product;
                 }
+                // The queue is kept until a CRLF is seen, so a reply split across two events is
+                // joined.
+                resultBytes.Clear();
             }
-            // The queue is cleared even when no CRLF was seen, so a reply split across two events
-            // is never joined.
-            resultBytes.Clear();
 
 
         }
@@ -202,12 +204,12 @@ namespace Utils.Common
             {
                 if (SP != null && SP.IsOpen)
                 {
-                    // The write runs on a pool thread without being awaited, so true only means
-                    // the port was open; write errors are not caught here.
+                    // The write runs on a pool thread and is waited for, so a write error is
+                    // caught below and gives false.
                     Task.Run(async () =>
                     {
                         await SendByUTF8(data);
-                    });
+                    }).Wait();
                     LogHelper.Info($"发送数据成功,数据:{data}");
                     return true;
                 }
