@@ -277,38 +277,38 @@ namespace Utils.BerkeleyDB
                     for (int i = 0; i < json.Count; i++)
                     {
                         JObject jObject = JObject.Parse(json[i].ToString());
-                        CallerModel designModel = new CallerModel();
+                        CallerModel callerModel = new CallerModel();
                         // A missing Index falls back to the 1-based position in the array. For
                         // example, the third element becomes Index 3.
                         if (jObject["Index"] != null)
-                            designModel.Index = Convert.ToInt32(jObject["Index"].ToString());
+                            callerModel.Index = Convert.ToInt32(jObject["Index"].ToString());
                         else
-                            designModel.Index = i + 1;
+                            callerModel.Index = i + 1;
                         if (jObject["AreaName"] != null)
-                            designModel.AreaName = jObject["AreaName"].ToString();
+                            callerModel.AreaName = jObject["AreaName"].ToString();
                         else
-                            designModel.AreaName = "";
+                            callerModel.AreaName = "";
                         if (jObject["CallerID"] != null)
-                            designModel.CallerID = jObject["CallerID"].ToString();
+                            callerModel.CallerID = jObject["CallerID"].ToString();
                         else
-                            designModel.CallerID = "";
+                            callerModel.CallerID = "";
                         if (jObject["CallerNum"] != null)
-                            designModel.CallerNum = jObject["CallerNum"].ToString();
+                            callerModel.CallerNum = jObject["CallerNum"].ToString();
                         else
-                            designModel.CallerNum = "";
+                            callerModel.CallerNum = "";
                         if (jObject["CallerName"] != null)
-                            designModel.CallerName = jObject["CallerName"].ToString();
+                            callerModel.CallerName = jObject["CallerName"].ToString();
                         else
-                            designModel.CallerName = "";
+                            callerModel.CallerName = "";
                         if (jObject["BraceletID"] != null)
-                            designModel.BraceletID = jObject["BraceletID"].ToString();
+                            callerModel.BraceletID = jObject["BraceletID"].ToString();
                         else
-                            designModel.BraceletID = "";
+                            callerModel.BraceletID = "";
                         if (jObject["EmployeeName"] != null)
-                            designModel.EmployeeName = jObject["EmployeeName"].ToString();
+                            callerModel.EmployeeName = jObject["EmployeeName"].ToString();
                         else
-                            designModel.EmployeeName = "";
-                        list.Add(designModel);
+                            callerModel.EmployeeName = "";
+                        list.Add(callerModel);
                     }
                 }
                 else
@@ -344,37 +344,37 @@ namespace Utils.BerkeleyDB
                     for (int i = 0; i < json.Count; i++)
                     {
                         JObject jObject = JObject.Parse(json[i].ToString());
-                        CallerModel designModel = new CallerModel();
+                        CallerModel callerModel = new CallerModel();
                         // Same 1-based position fallback as for callers.
                         if (jObject["Index"] != null)
-                            designModel.Index = Convert.ToInt32(jObject["Index"].ToString());
+                            callerModel.Index = Convert.ToInt32(jObject["Index"].ToString());
                         else
-                            designModel.Index = i + 1;
+                            callerModel.Index = i + 1;
                         if (jObject["AreaName"] != null)
-                            designModel.AreaName = jObject["AreaName"].ToString();
+                            callerModel.AreaName = jObject["AreaName"].ToString();
                         else
-                            designModel.AreaName = "";
+                            callerModel.AreaName = "";
                         if (jObject["CallerNum"] != null)
-                            designModel.CallerNum = jObject["CallerNum"].ToString();
+                            callerModel.CallerNum = jObject["CallerNum"].ToString();
                         else
-                            designModel.CallerNum = "";
+                            callerModel.CallerNum = "";
                         if (jObject["CallerID"] != null)
-                            designModel.CallerID = jObject["CallerID"].ToString();
+                            callerModel.CallerID = jObject["CallerID"].ToString();
                         else
-                            designModel.CallerID = "";
+                            callerModel.CallerID = "";
                         if (jObject["CallerName"] != null)
-                            designModel.CallerName = jObject["CallerName"].ToString();
+                            callerModel.CallerName = jObject["CallerName"].ToString();
                         else
-                            designModel.CallerName = "";
+                            callerModel.CallerName = "";
                         if (jObject["BraceletID"] != null)
-                            designModel.BraceletID = jObject["BraceletID"].ToString();
+                            callerModel.BraceletID = jObject["BraceletID"].ToString();
                         else
-                            designModel.BraceletID = "";
+                            callerModel.BraceletID = "";
                         if (jObject["EmployeeName"] != null)
-                            designModel.EmployeeName = jObject["EmployeeName"].ToString();
+                            callerModel.EmployeeName = jObject["EmployeeName"].ToString();
                         else
-                            designModel.EmployeeName = "";
-                        list.Add(designModel);
+                            callerModel.EmployeeName = "";
+                        list.Add(callerModel);
                     }
                 }
                 else

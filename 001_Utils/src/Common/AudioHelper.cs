@@ -57,13 +57,13 @@ namespace Utils.Common
             {
                 var embeddedProvider = new EmbeddedFileProvider(typeof(AssetsMarker).GetTypeInfo().Assembly, "Assets.wwwroot");
                 // embeddedProvider.GetFileInfo 读取嵌入的内容文件资源，然后存储到指定路径。
-                using (Stream? fileStream = embeddedProvider.GetFileInfo(path).CreateReadStream())
+                using (Stream? resourceStream = embeddedProvider.GetFileInfo(path).CreateReadStream())
                 {
-                    if (fileStream != null)
+                    if (resourceStream != null)
                     {
-                        using (FileStream fileStream1 = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write))
+                        using (FileStream fileStream = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write))
                         {
-                            fileStream.CopyTo(fileStream1);
+                            resourceStream.CopyTo(fileStream);
                         }
 
                         LogHelper.Info("MP3 文件还原成功！");

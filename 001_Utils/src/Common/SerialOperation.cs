@@ -85,19 +85,19 @@ namespace Utils.Common
             // The 50 ms wait lets more of a reply arrive before the buffer is read; bytes that
             // arrive after the read are discarded by DiscardInBuffer and lost.
             Task.Delay(50).Wait();
-            byte[] data1 = new byte[SP.BytesToRead];
-            int count = SP.Read(data1, 0, data1.Length);
+            byte[] data = new byte[SP.BytesToRead];
+            int count = SP.Read(data, 0, data.Length);
             SP.DiscardInBuffer();
-            if (data1.Length == 0)
+            if (data.Length == 0)
             {
                 return;
             }
           
-            LogHelper.Info($"收到一次原始数据:{DataConvert.ByteToHexStr(data1).Replace(" ", "")}");
+            LogHelper.Info($"收到一次原始数据:{DataConvert.ByteToHexStr(data).Replace(" ", "")}");
          
-            for (int i = 0; i < data1.Length; i++)
+            for (int i = 0; i < data.Length; i++)
             {
-                resultBytes.Enqueue(data1[i]);
+                resultBytes.Enqueue(data[i]);
             }
             string recvData = DataConvert.UTF8ToString(resultBytes.ToArray());
             // A reply is handled only once a CRLF is found; the text is cut at the first CRLF,

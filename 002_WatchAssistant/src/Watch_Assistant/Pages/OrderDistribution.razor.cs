@@ -182,7 +182,7 @@ namespace Watch_Assistant.Pages
          // this is valid when called from a non-UI thread.
          await InvokeAsync(StateHasChanged);
         }
-         private async Task SatrtOrder(){
+         private async Task StartOrder(){
          await InvokeAsync(StateHasChanged);
         }
 

@@ -109,7 +109,7 @@ namespace Watch_Assistant.Pages
                 await RefreshCallerName(1);
             }
         }
-        public static async Task RefreshCallerName(int cardType)
+        public static async Task RefreshCallerName(int callType)
         {
             //初始化客服工号
 
@@ -154,11 +154,11 @@ namespace Watch_Assistant.Pages
                     // record still gets its names filled in and written back. Duplicates are
                     // skipped by text, so two people with the same name show as one choice.
                     if (!Items_CallerName.Any(x => x.Text == totalList[i].CallerName))
-                        if (cardType == totalList[i].CallType)
+                        if (callType == totalList[i].CallType)
                             Items_CallerName.Add(new SelectedItem { Text = totalList[i].CallerName, Value = totalList[i].CallerName, GroupName = "CallerName" });
 
                     if (!Items_EmployeeName.Any(x => x.Text == totalList[i].EmployeeName))
-                        if (cardType == totalList[i].CallType)
+                        if (callType == totalList[i].CallType)
                             Items_EmployeeName.Add(new SelectedItem { Text = totalList[i].EmployeeName, Value = totalList[i].EmployeeName, GroupName = "EmployeeName" });
                 }
 
