@@ -160,7 +160,7 @@ namespace Utils.Common
                             byte[] buf1 = data.Skip(9).Take(size).ToArray();
                             string str2 = Encoding.UTF8.GetString(buf1);
                             HIDDevMsg.WatchName = str2.Trim();
-                            HIDDevMsg.WatchID = index.ToString().Trim();
+                            HIDDevMsg.WatchID = index.ToString();
                             break;
                         case 0x06:
                             int Index = Convert.DataConvert.NumToBytes(data.Skip(7).Take(3).ToArray());
@@ -193,7 +193,7 @@ namespace Utils.Common
                                 CallerType = callType,
                                 CallTicks = time,
                                 ServerType = serverType.ToString(),
-                                CallerID = callerStr.ToString(),
+                                CallerID = callerStr,
                                 ResponseTime = responseTime,
                                 CallTime = startTime.AddYears(year).AddMonths(month - 1).AddDays(day - 1).AddHours(hour).AddMinutes(minute).AddSeconds(second),
                             });

@@ -86,7 +86,7 @@ namespace Utils.Common
             // arrive after the read are discarded by DiscardInBuffer and lost.
             Task.Delay(50).Wait();
             byte[] data = new byte[SP.BytesToRead];
-            int count = SP.Read(data, 0, data.Length);
+            SP.Read(data, 0, data.Length);
             SP.DiscardInBuffer();
             if (data.Length == 0)
             {

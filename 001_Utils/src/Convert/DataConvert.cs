@@ -146,8 +146,7 @@ namespace Utils.Convert
         public static int NumToBytes(byte[] bytes)
         {
             int sum = 0;
-            int lenth = bytes.Length;
-            for (int i = 0; i < lenth; i++)
+            for (int i = 0; i < bytes.Length; i++)
             {
                 sum *= 256;
                 sum += bytes[i];

@@ -125,9 +125,7 @@ namespace Watch_Assistant.Pages
 
             Items_EmployeeName.Clear();
 
-            string DataBaseFile = "";
-
-            DataBaseFile = await BerkeleyDataBase.ReadOneFromBerkeleyDB(new BerkeleyModel { DbType = DBType.MidDataBaseFile });
+            string DataBaseFile = await BerkeleyDataBase.ReadOneFromBerkeleyDB(new BerkeleyModel { DbType = DBType.MidDataBaseFile });
 
             // An empty stored path skips everything, leaving both name choice lists empty and
             // totalList unchanged from its previous value.
